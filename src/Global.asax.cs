@@ -20,7 +20,7 @@ namespace TelerikMvcDemo
             routes.MapRoute(
                 "Default", // Route name
                 "{controller}/{action}/{id}", // URL with parameters
-                new { controller = "Home", action = "Index", id = UrlParameter.Optional } // Parameter defaults
+                new { controller = "MyFile", action = "Index", id = UrlParameter.Optional } // Parameter defaults
             );
 
         }
