@@ -14,11 +14,9 @@ public class App : IDisposable
         var start = new ProcessStartInfo("bash", Path.Combine(AppContext.BaseDirectory, "../../../../run.sh"));
         start.Environment["PORT"] = "8180";
         run = Process.Start(start)!;
-        for (var until = DateTime.Now.AddMinutes(3); ; Thread.Sleep(1000))
-        {
+        for (var until = DateTime.Now.AddMinutes(3); DateTime.Now < until && !run.HasExited; Thread.Sleep(1000))
             try { if (Http.GetAsync("").Result.IsSuccessStatusCode) return; }
-            catch (AggregateException) when (DateTime.Now < until && !run.HasExited) { }
-        }
+            catch (AggregateException) { }
     }
 
     public void Dispose() => Process.Start("kill", $"{run.Id}")!.WaitForExit();
