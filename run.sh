@@ -4,6 +4,7 @@ set -e
 cd "$(dirname "$0")"
 dotnet build src -nologo -v q
 port=${PORT:-8080}
+fcgi=127.0.0.1:$((port + 1))
 app=$PWD/src
 tmp=$(mktemp -d)
 trap 'kill $(jobs -p) 2>/dev/null; rm -rf "$tmp"' EXIT
@@ -21,11 +22,11 @@ http {
       include /etc/nginx/fastcgi_params;
       fastcgi_param PATH_INFO "";
       fastcgi_param SCRIPT_FILENAME \$document_root\$fastcgi_script_name;
-      fastcgi_pass 127.0.0.1:$((port + 1));
+      fastcgi_pass $fcgi;
     }
   }
 }
 CONF
-fastcgi-mono-server4 /applications=/:$app /socket=tcp:127.0.0.1:$((port + 1)) &
+fastcgi-mono-server4 /applications=/:$app /socket=tcp:$fcgi &
 nginx -c "$tmp/nginx.conf" -g 'daemon off;' &
 wait -n
